@@ -84,10 +84,9 @@ namespace NMonitor.Commons.Helpers
             // A measured time of exactly zero is treated as no time and is not written.
             if (elapseTime != TimeSpan.Zero)
             {
-                // Days are not written, and milliseconds are not padded: 1 h 2 min 3 s 45 ms
-                // prints as "1:2:3.45". The label already ends with a colon, so the output shows
-                // "::".
-                message += $" {_alapseTime}: {elapseTime.Hours}:{elapseTime.Minutes}:{elapseTime.Seconds}.{elapseTime.Milliseconds}";
+                // Whole hours, days included, and milliseconds padded to three digits: 1 day 2 h
+                // 3 min 4 s 45 ms prints as "26:3:4.045". The label brings its own colon.
+                message += $" {_alapseTime} {(int)elapseTime.TotalHours}:{elapseTime.Minutes}:{elapseTime.Seconds}.{elapseTime.Milliseconds:D3}";
             }
 
             return message;
@@ -113,7 +112,7 @@ namespace NMonitor.Commons.Helpers
 
             if (elapseTime != TimeSpan.Zero)
             {
-                message += $" {_alapseTime}: {elapseTime.Hours}:{elapseTime.Minutes}:{elapseTime.Seconds}.{elapseTime.Milliseconds}";
+                message += $" {_alapseTime} {(int)elapseTime.TotalHours}:{elapseTime.Minutes}:{elapseTime.Seconds}.{elapseTime.Milliseconds:D3}";
             }
 
             return message;
