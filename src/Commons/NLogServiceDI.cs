@@ -25,10 +25,10 @@ namespace NMonitor.Commons
                 if (config.NLogService == null)
                 {
                     // Reads ImplementationInstance, which is null when the existing registration
-                    // was made by type or factory, so NLogService can stay null.
+                    // was made by type or factory; then NLogService stays null and false is returned.
                     config.NLogService = (INLogService)services.First(s => s.ServiceType == typeof(INLogService)).ImplementationInstance;
                 }
-                return true;
+                return config.NLogService != null;
             }
 
             if (!services.Any(s => s.ServiceType == typeof(INLogService)))
