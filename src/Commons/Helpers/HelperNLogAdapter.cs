@@ -9,7 +9,7 @@ namespace NMonitor.Commons.Helpers
         /// <summary>
         /// Label written before the elapsed time.
         /// </summary>
-        private static readonly string _alapseTime = "времени затрачено:";
+        private static readonly string _elapseTime = "времени затрачено:";
         /// <summary>
         /// Label written before the details or exception text.
         /// </summary>
@@ -86,7 +86,7 @@ namespace NMonitor.Commons.Helpers
             {
                 // Whole hours, days included, and milliseconds padded to three digits: 1 day 2 h
                 // 3 min 4 s 45 ms prints as "26:3:4.045". The label brings its own colon.
-                message += $" {_alapseTime} {(int)elapseTime.TotalHours}:{elapseTime.Minutes}:{elapseTime.Seconds}.{elapseTime.Milliseconds:D3}";
+                message += $" {_elapseTime} {(int)elapseTime.TotalHours}:{elapseTime.Minutes}:{elapseTime.Seconds}.{elapseTime.Milliseconds:D3}";
             }
 
             return message;
@@ -112,7 +112,7 @@ namespace NMonitor.Commons.Helpers
 
             if (elapseTime != TimeSpan.Zero)
             {
-                message += $" {_alapseTime} {(int)elapseTime.TotalHours}:{elapseTime.Minutes}:{elapseTime.Seconds}.{elapseTime.Milliseconds:D3}";
+                message += $" {_elapseTime} {(int)elapseTime.TotalHours}:{elapseTime.Minutes}:{elapseTime.Seconds}.{elapseTime.Milliseconds:D3}";
             }
 
             return message;
