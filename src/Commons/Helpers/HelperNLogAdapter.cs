@@ -53,11 +53,9 @@ namespace NMonitor.Commons.Helpers
         /// </summary>
         internal static TimeSpan GetElapseTime(this Stopwatch sw, bool timeMonitor)
         {
-            var elapseTime = TimeSpan.Zero;
-
             if (!timeMonitor || sw == null)
             {
-                return elapseTime;
+                return TimeSpan.Zero;
             }
 
             sw.Stop();
